@@ -4,8 +4,8 @@ public class RamdomizePosition : MonoBehaviour
 { // Start is called before the first frame update
     void Start()
     {
-        // Both ranges run from -4 to -4, so the start is always (-4, -4, 0).
-        this.transform.position = new Vector3(Random.Range(-4.0f, -4.0f), Random.Range(-4.0f, -4.0f), 0f);
+        // Starts at a random spot with x and y each from -4 to 4, and z 0.
+        this.transform.position = new Vector3(Random.Range(-4.0f, 4.0f), Random.Range(-4.0f, 4.0f), 0f);
     }
 
     void FixedUpdate()
