@@ -50,6 +50,7 @@ public class MoveShip : NetworkBehaviour
     [Command]
     void CmdFire()
     {
+        RpcOnFire();
     }
 
     [ClientRpc]
