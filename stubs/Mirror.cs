@@ -8,7 +8,7 @@ namespace Mirror
 {
     public class NetworkBehaviour : MonoBehaviour
     {
-        /// <summary>Set by the host.</summary>
+        // Set by the host.
         public bool hasAuthority, isLocalPlayer;
     }
 

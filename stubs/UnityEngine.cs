@@ -39,9 +39,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-        /// <summary>
-        /// Calls the named method, private ones too, on each component, as Unity calls Start and Update.
-        /// </summary>
+        // Calls the method on each component, as Unity calls Start and Update.
         public void SendMessage(string methodName)
         {
             foreach (Component component in components)
@@ -62,9 +60,6 @@ namespace UnityEngine
 
     public class MonoBehaviour : Component { }
 
-    /// <summary>
-    /// Sums the forces pushed into it; no physics step moves the body.
-    /// </summary>
     public class Rigidbody : Component
     {
         private Vector3 force;
@@ -81,9 +76,7 @@ namespace UnityEngine
         private static float horizontal, vertical;
         private static KeyCode[] held = { }, down = { };
 
-        /// <summary>
-        /// The host sets each frame's axes and held keys; a key is down on the first frame it is held.
-        /// </summary>
+        // Set by the host each frame; a key is down on the first frame it is held.
         public static void SetFrame(float horizontalAxis, float verticalAxis, params KeyCode[] heldKeys)
         {
             horizontal = horizontalAxis;

@@ -5,9 +5,7 @@ using Mirror;
 using UnityEngine;
 using Xunit;
 
-/// <summary>
-/// Drives the scripts as the Unity host does. One class, since Input and the console are shared.
-/// </summary>
+// Drives the scripts as the host does; one class, since Input and the console are shared.
 public class ScriptTests
 {
     static Vector3 Push<T>(bool hasAuthority, bool isLocalPlayer = false) where T : NetworkBehaviour, new()
